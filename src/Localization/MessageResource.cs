@@ -1,0 +1,11 @@
+using Volo.Abp.Localization;
+
+namespace IxvoLio.Abp.Message.Localization;
+
+/// <summary>
+/// "Message" is the name ABP localization uses for this resource.
+/// </summary>
+[LocalizationResourceName("Message")]
+public class MessageResource
+{
+}
