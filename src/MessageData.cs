@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Volo.Abp.Data;
-using Volo.Abp.Validation.StringValues;
+using Volo.Abp.Localization;
 
 namespace IxvoLio.Abp.Message
 {
