@@ -99,7 +99,7 @@ namespace IxvoLio.Abp.Message
             {
                 if (keyVal.Key.StartsWith(prefix))
                 {
-                    var key = keyVal.Key.Replace(prefix, "");
+                    var key = keyVal.Key.Substring(prefix.Length);
                     instance.TrySetData(key, keyVal.Value);
                 }
             }
